@@ -25,5 +25,20 @@ namespace Taurus
             this.SysID = sysid;
             InitVariableAndEvent();
         }
+
+        private void InitializeComponent()
+        {
+        }
+
+        private void InitVariableAndEvent()
+        {
+            member = new GZMember();
+            btnOK.Click += (s, e) =>
+            {
+                member.GetData().Rows.Add(System.Guid.NewGuid().ToString(), txtValue.Text, "");
+                member.Save(member.GetData());
+                DialogResult = DialogResult.OK;
+            };
+        }
     }
 }

@@ -24,5 +24,32 @@ namespace Taurus
             // Runs after InitializeComponent, once the designer controls exist.
             InitVariable_and_Event();
         }
+
+        private Button btnAdd = new Button { Text = "Add item", Dock = DockStyle.Top };
+
+        [System.STAThread]
+        static void Main()
+        {
+            Application.Run(new frmGZRule());
+        }
+
+        private void InitializeComponent()
+        {
+            Controls.Add(btnAdd);
+        }
+
+        private void InitVariable_and_Event()
+        {
+            mOrignalData = new GZMember().GetData();
+            mOrignalData.DefaultView.RowFilter = mFilterText;
+            mOrignalData.DefaultView.Sort = mSortText;
+            dgvData.DataSource = mOrignalData.DefaultView;
+            btnAdd.Click += (s, e) => new frmGZItemAdd("Add item", "Add", "").ShowDialog();
+            dgvData.CellDoubleClick += (s, e) =>
+            {
+                if (e.RowIndex >= 0)
+                    new frmGZRuleAdd("Rule", "Edit", mOrignalData.DefaultView[e.RowIndex]["SysID"].ToString()).ShowDialog();
+            };
+        }
     }
 }

@@ -42,5 +42,35 @@ namespace Taurus
         {
             SaveData();
         }
+
+        private System.Data.DataRow row;
+
+        private void InitializeComponent()
+        {
+        }
+
+        private void InitVariableAndEvent()
+        {
+            member = new GZMember();
+            foreach (System.Data.DataRow r in member.GetData().Rows)
+                if (r["SysID"].ToString() == SysID)
+                    row = r;
+            txtValue.Text = row["Rule"].ToString();
+            btnOK.Click += btnOK_Click;
+        }
+
+        private void SaveData()
+        {
+            lstOprtObj = regC.Split(txtValue.Text);
+            foreach (string piece in lstOprtObj)
+                if (regD.IsMatch(piece.Trim()) && !regB.IsMatch(piece.Trim()))
+                {
+                    MessageBox.Show(piece.Trim() + " is not a number.");
+                    return;
+                }
+            row["Rule"] = txtValue.Text;
+            member.Save(member.GetData());
+            DialogResult = DialogResult.OK;
+        }
     }
 }
