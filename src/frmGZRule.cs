@@ -11,11 +11,11 @@ namespace Taurus
 {
     public partial class frmGZRule : frmBaseMDIChildGrid
     {
+        private DataTable mOrignalData;
         /// <summary>
         /// Filter and sort texts start empty rather than null, so they can be used as strings
         /// before the user sets any.
         /// </summary>
-        private DataTable mOrignalData;
         private string mFilterText = "";
         private string mSortText = "";
         public frmGZRule()
